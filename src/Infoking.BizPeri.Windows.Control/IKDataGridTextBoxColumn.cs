@@ -1,0 +1,8 @@
+namespace Infoking.BizPeri.Windows.Control
+{
+    using System.Windows.Forms;
+
+	public class IKDataGridTextBoxColumn : DataGridTextBoxColumn
+	{
+	}
+}

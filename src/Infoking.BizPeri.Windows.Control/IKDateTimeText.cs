@@ -1,0 +1,9 @@
+namespace Infoking.BizPeri.Windows.Control
+{
+    using System.Windows.Forms;
+
+	public class IKDateTimeText : TextBox
+	{
+		public string CustomFormat { get; set; }
+	}
+}

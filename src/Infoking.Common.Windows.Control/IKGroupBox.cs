@@ -1,0 +1,8 @@
+namespace Infoking.Common.Windows.Control
+{
+    using System.Windows.Forms;
+
+	public class IKGroupBox : GroupBox
+	{
+	}
+}
