@@ -95,7 +95,7 @@ namespace EvtaDor.BizPeri.Client.WinUI
             this.ikDataGridTableStyle2 = new Infoking.BizPeri.Windows.Control.IKDataGridTableStyle();
             this.ikDataGridTextBoxColumn9 = new Infoking.BizPeri.Windows.Control.IKDataGridTextBoxColumn();
             this.ikPanel3 = new Infoking.Common.Windows.Control.IKPanel();
-            this.lbShortName = new Infoking.Common.Windows.Control.IKLabel();
+            this.lbMakeDate = new Infoking.Common.Windows.Control.IKLabel();
             this.lbNo = new Infoking.Common.Windows.Control.IKLabel();
             this.txtSupplierShortName = new Infoking.Common.Windows.Control.IKTextBox();
             this.timeMake = new Infoking.Common.Windows.Control.IKDateTimePicker();
@@ -843,7 +843,7 @@ namespace EvtaDor.BizPeri.Client.WinUI
             // 
             // ikPanel3
             // 
-            this.ikPanel3.Controls.Add( this.lbShortName );
+            this.ikPanel3.Controls.Add( this.lbMakeDate );
             this.ikPanel3.Controls.Add( this.lbNo );
             this.ikPanel3.Controls.Add( this.txtSupplierShortName );
             this.ikPanel3.Controls.Add( this.timeMake );
@@ -857,15 +857,15 @@ namespace EvtaDor.BizPeri.Client.WinUI
             this.ikPanel3.TabIndex = 2;
             this.ikPanel3.Paint += new System.Windows.Forms.PaintEventHandler( this.ikPanel3_Paint );
             // 
-            // lbShortName
+            // lbMakeDate
             // 
-            this.lbShortName.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.lbShortName.Location = new System.Drawing.Point( 24, 12 );
-            this.lbShortName.Name = "lbShortName";
-            this.lbShortName.Size = new System.Drawing.Size( 80, 16 );
-            this.lbShortName.TabIndex = 0;
-            this.lbShortName.Text = "制单日期：";
-            this.lbShortName.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lbMakeDate.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.lbMakeDate.Location = new System.Drawing.Point( 24, 12 );
+            this.lbMakeDate.Name = "lbMakeDate";
+            this.lbMakeDate.Size = new System.Drawing.Size( 80, 16 );
+            this.lbMakeDate.TabIndex = 0;
+            this.lbMakeDate.Text = "制单日期：";
+            this.lbMakeDate.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lbNo
             // 
@@ -1058,7 +1058,7 @@ namespace EvtaDor.BizPeri.Client.WinUI
 		private Infoking.BizPeri.Windows.Control.IKFormToolBar toolBar;
 		private Infoking.BizPeri.Windows.Control.IKGradualLabel ikGradualLabel1;
 		private Infoking.Common.Windows.Control.IKPanel ikPanel3;
-		private Infoking.Common.Windows.Control.IKLabel lbShortName;
+		private Infoking.Common.Windows.Control.IKLabel lbMakeDate;
 		private Infoking.Common.Windows.Control.IKLabel lbNo;
 		private Infoking.Common.Windows.Control.IKTextBox txtSupplierShortName;
 		private Infoking.Common.Windows.Control.IKDateTimePicker timeMake;
