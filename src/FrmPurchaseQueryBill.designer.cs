@@ -76,7 +76,7 @@ namespace EvtaDor.BizPeri.Client.WinUI
             this.txtMoneySum = new Infoking.BizPeri.Windows.Control.IKNumericTextBox();
             this.ikLabel20 = new Infoking.Common.Windows.Control.IKLabel();
             this.txtSum = new Infoking.BizPeri.Windows.Control.IKNumericTextBox();
-            this.lbPayLimit = new Infoking.Common.Windows.Control.IKLabel();
+            this.lbSum = new Infoking.Common.Windows.Control.IKLabel();
             this.dgProduct = new Infoking.BizPeri.Windows.Control.IKDataGridEx();
             this.ikDataGridTableStyle1 = new Infoking.BizPeri.Windows.Control.IKDataGridTableStyle();
             this.ikDataGridTextBoxColumn11 = new Infoking.BizPeri.Windows.Control.IKDataGridTextBoxColumn();
@@ -540,7 +540,7 @@ namespace EvtaDor.BizPeri.Client.WinUI
             this.ikPanel4.Controls.Add( this.txtMoneySum );
             this.ikPanel4.Controls.Add( this.ikLabel20 );
             this.ikPanel4.Controls.Add( this.txtSum );
-            this.ikPanel4.Controls.Add( this.lbPayLimit );
+            this.ikPanel4.Controls.Add( this.lbSum );
             this.ikPanel4.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.ikPanel4.Location = new System.Drawing.Point( 0, 291 );
             this.ikPanel4.Name = "ikPanel4";
@@ -637,15 +637,15 @@ namespace EvtaDor.BizPeri.Client.WinUI
             this.txtSum.Text = "0.00";
             this.txtSum.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // lbPayLimit
+            // lbSum
             // 
-            this.lbPayLimit.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.lbPayLimit.Location = new System.Drawing.Point( 228, 12 );
-            this.lbPayLimit.Name = "lbPayLimit";
-            this.lbPayLimit.Size = new System.Drawing.Size( 80, 16 );
-            this.lbPayLimit.TabIndex = 6;
-            this.lbPayLimit.Text = "金额总计：";
-            this.lbPayLimit.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lbSum.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.lbSum.Location = new System.Drawing.Point( 228, 12 );
+            this.lbSum.Name = "lbSum";
+            this.lbSum.Size = new System.Drawing.Size( 80, 16 );
+            this.lbSum.TabIndex = 6;
+            this.lbSum.Text = "金额总计：";
+            this.lbSum.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // dgProduct
             // 
@@ -1103,7 +1103,7 @@ namespace EvtaDor.BizPeri.Client.WinUI
 		private Infoking.BizPeri.Windows.Control.IKNumericTextBox txtMoneySum;
 		private Infoking.Common.Windows.Control.IKLabel ikLabel20;
 		private Infoking.BizPeri.Windows.Control.IKNumericTextBox txtSum;
-		private Infoking.Common.Windows.Control.IKLabel lbPayLimit;
+		private Infoking.Common.Windows.Control.IKLabel lbSum;
 		private System.Windows.Forms.TabPage tpComment;
 		private Infoking.BizPeri.Windows.Control.IKDataGridEx dgReportComment;
 		private Infoking.BizPeri.Windows.Control.IKDataGridEx dgRemark;
