@@ -61,7 +61,7 @@ namespace EvtaDor.BizPeri.Client.WinUI
             this.ikLabel7 = new Infoking.Common.Windows.Control.IKLabel();
             this.cbCurrency = new Infoking.BizPeri.Windows.Control.IKComboBoxEx();
             this.ikLabel6 = new Infoking.Common.Windows.Control.IKLabel();
-            this.cbTaxCurrency = new Infoking.BizPeri.Windows.Control.IKComboBoxEx();
+            this.cbTaxType = new Infoking.BizPeri.Windows.Control.IKComboBoxEx();
             this.ikLabel5 = new Infoking.Common.Windows.Control.IKLabel();
             this.ikLabel17 = new Infoking.Common.Windows.Control.IKLabel();
             this.dtpValidityDate = new Infoking.Common.Windows.Control.IKDateTimePicker();
@@ -165,7 +165,7 @@ namespace EvtaDor.BizPeri.Client.WinUI
             this.tpBasicInfo.Controls.Add( this.ikLabel7 );
             this.tpBasicInfo.Controls.Add( this.cbCurrency );
             this.tpBasicInfo.Controls.Add( this.ikLabel6 );
-            this.tpBasicInfo.Controls.Add( this.cbTaxCurrency );
+            this.tpBasicInfo.Controls.Add( this.cbTaxType );
             this.tpBasicInfo.Controls.Add( this.ikLabel5 );
             this.tpBasicInfo.Controls.Add( this.ikLabel17 );
             this.tpBasicInfo.Controls.Add( this.dtpValidityDate );
@@ -458,22 +458,22 @@ namespace EvtaDor.BizPeri.Client.WinUI
             this.ikLabel6.Text = "币　别：";
             this.ikLabel6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
-            // cbTaxCurrency
+            // cbTaxType
             // 
-            this.cbTaxCurrency.AllDisplayNoOnly = true;
-            this.cbTaxCurrency.DrawBottomLine = true;
-            this.cbTaxCurrency.DrawMiddleLine = true;
-            this.cbTaxCurrency.DropDownReload = true;
-            this.cbTaxCurrency.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbTaxCurrency.Items.AddRange( new object[] {
+            this.cbTaxType.AllDisplayNoOnly = true;
+            this.cbTaxType.DrawBottomLine = true;
+            this.cbTaxType.DrawMiddleLine = true;
+            this.cbTaxType.DropDownReload = true;
+            this.cbTaxType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbTaxType.Items.AddRange( new object[] {
                                                                 "外加",
                                                                 "内含",
                                                                 "零税",
                                                                 "免税"} );
-            this.cbTaxCurrency.Location = new System.Drawing.Point( 104, 8 );
-            this.cbTaxCurrency.Name = "cbTaxCurrency";
-            this.cbTaxCurrency.Size = new System.Drawing.Size( 92, 23 );
-            this.cbTaxCurrency.TabIndex = 1;
+            this.cbTaxType.Location = new System.Drawing.Point( 104, 8 );
+            this.cbTaxType.Name = "cbTaxType";
+            this.cbTaxType.Size = new System.Drawing.Size( 92, 23 );
+            this.cbTaxType.TabIndex = 1;
             // 
             // ikLabel5
             // 
@@ -1091,7 +1091,7 @@ namespace EvtaDor.BizPeri.Client.WinUI
 		private Infoking.Common.Windows.Control.IKLabel ikLabel7;
 		private Infoking.BizPeri.Windows.Control.IKComboBoxEx cbCurrency;
 		private Infoking.Common.Windows.Control.IKLabel ikLabel6;
-		private Infoking.BizPeri.Windows.Control.IKComboBoxEx cbTaxCurrency;
+		private Infoking.BizPeri.Windows.Control.IKComboBoxEx cbTaxType;
 		private Infoking.Common.Windows.Control.IKLabel ikLabel5;
 		private System.Windows.Forms.TabPage tpProduct;
 		private Infoking.BizPeri.Windows.Control.IKDataGridEx dgProduct;

@@ -43,7 +43,7 @@ namespace EvtaDor.BizPeri.Client.WinUI.Tests
 			Assert.Equal( new[] { "基本资料", "询价产品", "备注及说明" },
 				this.Find<IKTabControl>( "tbDetail" ).TabPages.Cast<TabPage>().Select( page => page.Text ) );
 
-			IKComboBoxEx tax = this.Find<IKComboBoxEx>( "cbTaxCurrency" );
+			IKComboBoxEx tax = this.Find<IKComboBoxEx>( "cbTaxType" );
 			Assert.Equal( ComboBoxStyle.DropDownList, tax.DropDownStyle );
 			Assert.Equal( new object[] { "外加", "内含", "零税", "免税" }, tax.Items.Cast<object>() );
 
