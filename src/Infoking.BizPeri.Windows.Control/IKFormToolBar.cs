@@ -100,7 +100,6 @@ namespace Infoking.BizPeri.Windows.Control
 		public bool EnablePrintBarCode { get { return this.btnPrintBarCode.Enabled; } set { this.btnPrintBarCode.Enabled = value; } }
 		public bool EnableImport { get { return this.btnImport.Enabled; } set { this.btnImport.Enabled = value; } }
 		public bool EnableExport { get { return this.btnExport.Enabled; } set { this.btnExport.Enabled = value; } }
-		public bool EnableExpand { get { return this.btnExpand.Enabled; } set { this.btnExpand.Enabled = value; } }
 		public bool EnableClose { get { return this.btnClose.Enabled; } set { this.btnClose.Enabled = value; } }
 
 		public bool VisibleNew { get { return this.btnNew.Visible; } set { this.btnNew.Visible = value; } }
